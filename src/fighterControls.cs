@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class fighterControls : MonoBehaviour {
+	
+	public static int round;
+	public static int fighterWins;
+	public static int enemyWins;
+	
+}
