@@ -11,6 +11,7 @@ public static class Program {
 		Screen.height = args.Length > 1 ? int.Parse(args[1]) : 1000;
 		Application.level = "menu";
 		Application.quit = false;
+		Input.held.Clear();
 		MonoBehaviour script = null;
 		string line;
 		while (!Application.quit) {
@@ -22,6 +23,7 @@ public static class Program {
 			if ((line = Console.ReadLine()) == null)
 				break;
 			string[] words = line.Split(' ');
+			Input.last = Input.held;
 			Input.held = new HashSet<KeyCode>();
 			GUI.click = null;
 			if (words.Length == 2)

@@ -21,9 +21,7 @@ public class controls : MonoBehaviour
 
     public virtual void Update()
     {
-        // GetKey is true on every frame the key is held, so the load call may be issued more than
-        // once before the scene changes.
-        if (Input.GetKey(KeyCode.Escape))
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             Application.LoadLevel("menu");
         }

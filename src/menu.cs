@@ -29,8 +29,7 @@ public class menu : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		
-		// GetKey is true for every frame the key is held, so Quit may be called more than once.
-		if (Input.GetKey(KeyCode.Escape)) {
+		if (Input.GetKeyDown(KeyCode.Escape)) {
 			
 			Application.Quit ();
 			

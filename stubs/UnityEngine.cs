@@ -38,9 +38,9 @@ namespace UnityEngine {
 	}
 	public enum KeyCode { Escape }
 	public static class Input {
-		public static HashSet<KeyCode> held = new HashSet<KeyCode>();
-		public static bool GetKey(KeyCode key) {
-			return held.Contains(key);
+		public static HashSet<KeyCode> held = new HashSet<KeyCode>(), last;
+		public static bool GetKeyDown(KeyCode key) {
+			return held.Contains(key) && !last.Contains(key);
 		}
 	}
 	public static class Application {

@@ -49,7 +49,9 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void EscapeOnTheControlsScreenLoadsTheMenu() {
-		Assert.Contains("load menu", Run("640 700\nEscape\n"));
+	public void EscapeHeldOnTheControlsScreenLoadsTheMenuAndDoesNotQuit() {
+		string output = Run("640 700\nEscape\nEscape\n");
+		Assert.Contains("load menu", output);
+		Assert.DoesNotContain("quit", output);
 	}
 }
